@@ -36,14 +36,14 @@ namespace CalbeVel
             InitializeComponent();
 
             m_MsgCenter.RegistObject(this, 0, 50);
-            m_MsgCenter.SubscribeMsg(this, MsgType.ReturnResult);
-            m_MsgCenter.SubscribeMsg(this, MsgType.RequestFileGenerated);
-            m_MsgCenter.SubscribeMsg(this, MsgType.FulfillmentInfo);
-            m_MsgCenter.SubscribeMsg(this, MsgType.LicServerInfo);
-            m_MsgCenter.SubscribeMsg(this, MsgType.ShortCodeGenerated);
-            m_MsgCenter.SendMessage(null, null, MsgType.QueryFulfillmentInfo, this, null);
-            m_MsgCenter.SendMessage(null, null, MsgType.QueryLicServerInfo, this, null);
-            m_MsgCenter.SendMessage(null, null, MsgType.QueryFulfillmentType, this, null);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassReturnResult);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassSaveState);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassFodIDGetInOpr);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassLANIP);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassShortCodeReqToPage);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetfullfillmtId, this, null);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetLANServerIP, this, null);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetFlexState, this, null);
 
             string entitlementId = g_strEntitlementID;
             if (entitlementId.Trim().Length != 0)
@@ -343,7 +343,7 @@ namespace CalbeVel
         {
             switch (nId)
             {
-                case MsgType.ReturnResult:
+                case MsgType.MSG_PassReturnResult:
                     TbProgress.Visibility = Visibility.Collapsed;
                     g_strResult = wParam.ToString();
                     if (int.Parse(lParam.ToString()) == 1)
@@ -357,36 +357,36 @@ namespace CalbeVel
                     if (g_bReturned)
                     {
                         parentWindow.Close();
-                        m_MsgCenter.SendMessage(null, null, MsgType.CloseActivation, 1, null);
+                        m_MsgCenter.SendMessage(null, null, MsgType.MSG_SetButtonCommonState, 1, null);
                     }
                     break;
 
-                case MsgType.RequestFileGenerated:
+                case MsgType.MSG_PassSaveState:
                     if (int.Parse(lParam.ToString()) == 1)
                         g_bGeneratedFile = true;
                     g_strReqFile = wParam.ToString();
                     break;
 
-                case MsgType.FulfillmentInfo:
+                case MsgType.MSG_PassFodIDGetInOpr:
                     g_strFulfillmentID = wParam.ToString();
                     g_strEntitlementID = lParam.ToString();
                     break;
 
-                case MsgType.LicServerInfo:
+                case MsgType.MSG_PassLANIP:
                     g_strLicServerIP = wParam.ToString();
                     g_strLicServerPort = lParam.ToString();
                     break;
 
-                case MsgType.FulfillmentType:
+                case MsgType.MSG_PassRetrunInfo:
                     g_nFulfillmentTypeAuthed = (int)wParam;
                     g_nFlag = (int)lParam;
                     break;
 
-                case MsgType.Exit:
+                case MsgType.MSG_IZW_WPF_DIE:
                     m_MsgCenter.UnSubscribeMsg(this);
                     break;
 
-                case MsgType.ShortCodeGenerated:
+                case MsgType.MSG_PassShortCodeReqToPage:
                     TbShortCode.Text = wParam.ToString();
                     break;
             }

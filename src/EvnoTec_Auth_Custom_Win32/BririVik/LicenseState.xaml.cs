@@ -602,6 +602,65 @@ namespace CalbeVel
                         wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_GETSVRFEATLIST);
                         break;
                     }
+                case MsgType.ReturnOnline:
+                    {
+                        wrapperObj.SetFulfillmtID(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_RETURN);
+                        break;
+                    }
+                case MsgType.GenerateReturnRequest:
+                    {
+                        wrapperObj.SetFulfillmtID(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_RETURN_GENREQ);
+                        break;
+                    }
+                case MsgType.ReturnOffline:
+                    {
+                        wrapperObj.SetRspFileName(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_RETURN_OFFLINE);
+                        break;
+                    }
+                case MsgType.ReturnBorrow:
+                case MsgType.MSG_DLG_REPAIR_BORROW_REQUEST_SERVER:
+                    {
+                        //文本框中可能包含端口号，需要将端口号和IP地址分开
+                        string strServerIPandPort = lParam.ToString();
+                        int nPosition = strServerIPandPort.IndexOf('@');
+                        wrapperObj.SetFulfillmtID(wParam.ToString());
+                        wrapperObj.SetLicServerIP(strServerIPandPort.Substring(nPosition + 1));
+                        wrapperObj.SetLicServerPort(strServerIPandPort.Substring(0, nPosition));
+                        wrapperObj.SendWPFUIMessage((int)((nId == MsgType.ReturnBorrow) ? CLMgr.DataExchange.MSG_UCM_RETURN_BORROW : CLMgr.DataExchange.MSG_UCM_REPAIR_BORROW));
+                        break;
+                    }
+                case MsgType.GenerateShortCode:
+                    {
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_RETURN_GENSHORTCODE);
+                        break;
+                    }
+                case MsgType.ReturnShortCode:
+                    {
+                        wrapperObj.SetShortCodeResponse(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_RETURN_SHORTCODE);
+                        break;
+                    }
+                case MsgType.MSG_DLG_GENERATE_REQ_FILE:
+                    {
+                        wrapperObj.SetFulfillmtID(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_REPAIR_GENREQ);
+                        break;
+                    }
+                case MsgType.MSG_DLG_REPAIR_USER_SELECTED_RESPONSE_FILE:
+                    {
+                        wrapperObj.SetRspFileName(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_REPAIR_BYFILE);
+                        break;
+                    }
+                case MsgType.MSG_DLG_REPAIR_SHORTCODE_RESPONSE:
+                    {
+                        wrapperObj.SetShortCodeResponse(wParam.ToString());
+                        wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_REPAIR_SHORTCODE);
+                        break;
+                    }
             }
         }
         #endregion
@@ -615,6 +674,7 @@ namespace CalbeVel
         public void SetResultInfoToWPF(string strInfo, int nAuthed, int nResultProcess, int nAuthedType)
         {
             g_nAuthedType = nAuthedType;            //授权类型
+            Log.getDfltLogInstance().WriteLog(strInfo);
 
             if (nResultProcess == 0)
             {

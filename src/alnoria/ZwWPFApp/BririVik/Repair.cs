@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.IO;
 using Microsoft.Win32;
-using ZwAuthManaged;
 using System.Diagnostics;
 using ZwAuthBase;
 
@@ -34,15 +33,16 @@ namespace CalbeVel
         {   
             InitializeComponent();
             m_MsgCenter.RegistObject(this, 0, 50);
-            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_SHOW_MESSAGE_QUERY_ACTIVATION_RESULT);
-            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_DLG_REPAIR_GENERATE_REQUEST);
-            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_DLG_REPAIR_UPDATE_FULFILLID_ENTITLEMENTID);
-            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_DLG_REPAIR_UPDATE_SERVERIP_SERVERPORT);
-            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_DLG_REPAIR_FULFILL_TYPE);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassRepairResult);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassSaveState);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassFodIDGetInOpr);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassLANIP);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassRetrunInfo);
+            m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassShortCodeReqToPage);
             
-            m_MsgCenter.SendMessage(null, null, MsgType.MSG_SYSTEM_WPF_CURRENT_TARGET, this, null);
-            m_MsgCenter.SendMessage(null, null, MsgType.MSG_ENSURE_BUTTON_REPAIR_LIC_SERVER_INFO, this, null);
-            m_MsgCenter.SendMessage(null, null, MsgType.MSG_ENSURE_BUTTON_REPAIR_REQUEST_LIC_TYPE, this, null);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetfullfillmtId, this, null);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetLANServerIP, this, null);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetFlexState, this, null);
 
             if (CalbeVel.Properties.ZwAuthResources.Culture != null && CalbeVel.Properties.ZwAuthResources.Culture.Name.ToString() == "zh-CN")
             {
@@ -285,6 +285,10 @@ namespace CalbeVel
                 passedValidation = false;
                 TextBox_InputRspCode.Focus();
             }
+            if (passedValidation)
+            {
+                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_REPAIR_SHORTCODE_RESPONSE, TextBox_InputRspCode.Text.Trim(), null);
+            }
         }
         private void Button_RepairShortCodeGenClick(object sender, RoutedEventArgs e)
         {
@@ -350,7 +354,7 @@ namespace CalbeVel
             switch (nId)
             {
 
-                case MsgType.MSG_SHOW_MESSAGE_QUERY_ACTIVATION_RESULT:
+                case MsgType.MSG_PassRepairResult:
                     {
                         string sret = wParam.ToString();
                         g_strResult = sret;
@@ -368,7 +372,7 @@ namespace CalbeVel
                             message.ShowDialog();
                             parentWindow.Close();
 
-                            m_MsgCenter.SendMessage(null, null, MsgType.MSG_REBUILD_LICENSE_PAGE, 2, null);
+                            m_MsgCenter.SendMessage(null, null, MsgType.MSG_SetButtonCommonState, 2, null);
                         }
                         else
                         {
@@ -382,7 +386,7 @@ namespace CalbeVel
                         break;
                     }
 
-                case MsgType.MSG_DLG_REPAIR_GENERATE_REQUEST:
+                case MsgType.MSG_PassSaveState:
                     {
 
                         string sFile = wParam.ToString();
@@ -397,13 +401,13 @@ namespace CalbeVel
                     }
 
 
-                case MsgType.MSG_DLG_REPAIR_UPDATE_FULFILLID_ENTITLEMENTID:
+                case MsgType.MSG_PassFodIDGetInOpr:
                     g_strFulfillmentID = wParam.ToString();
                     g_strEntitlementID = lParam.ToString();
                     break;
 
                 //get server info
-                case MsgType.MSG_DLG_REPAIR_UPDATE_SERVERIP_SERVERPORT:
+                case MsgType.MSG_PassLANIP:
                     {
                         g_strLicServerIP = wParam.ToString();
                         g_strLicServerPort = lParam.ToString();
@@ -431,12 +435,15 @@ namespace CalbeVel
                 case MsgType.MSG_IZW_WPF_DIE:
                     m_MsgCenter.UnSubscribeMsg(this);
                     break;
-                case MsgType.MSG_DLG_REPAIR_FULFILL_TYPE:
+                case MsgType.MSG_PassRetrunInfo:
                     {
                         g_strFulFillType = Convert.ToInt32(wParam);
                         ResetDisplay(g_strFulFillType);
                         break;
                     }
+                case MsgType.MSG_PassShortCodeReqToPage:
+                    TextBox_GenRepairCode.Text = wParam.ToString();
+                    break;
             }
 
         }
