@@ -36,7 +36,7 @@ namespace HostExample
             switch (request)
             {
                 case CLMgr.DataExchange.MSG_UCM_GETLANSERVERIP:
-                    dialog.SetLicenceServerInfo(bridge.LicServerIP, bridge.LicServerPort, true);
+                    dialog.SetLicenceServerInfo(bridge.LicServerIP, bridge.LicServerPort ?? "", true);
                     break;
                 case CLMgr.DataExchange.MSG_UCM_GETSVRFEATLIST:
                     dialog.SetResultInfoToWPF("The license server " + bridge.LicServerPort + "@" + bridge.LicServerIP + " has no features to borrow.",

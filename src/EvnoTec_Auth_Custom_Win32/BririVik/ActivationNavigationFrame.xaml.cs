@@ -69,6 +69,17 @@ namespace CalbeVel
             FramePage.Navigate(page);
         }
 
+        /// <summary>
+        /// 旧页面已退出消息中心，不能再回到它们
+        /// </summary>
+        private void FramePage_Navigated(object sender, System.Windows.Navigation.NavigationEventArgs e)
+        {
+            while (FramePage.CanGoBack)
+            {
+                FramePage.RemoveBackEntry();
+            }
+        }
+
         private void ButtonBack_Click(object sender, RoutedEventArgs e)
         {
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_ReturnPageRetrunBack, this, null);

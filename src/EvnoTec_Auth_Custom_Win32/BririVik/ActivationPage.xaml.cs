@@ -462,8 +462,9 @@ namespace CalbeVel
                     {
                         string strServerIP = wParam.ToString();
                         string strPort = lParam.ToString();
-                        tb_server_borrow.Text = strServerIP;
-                        tb_port.Text = strPort;
+                        int nPosition = strServerIP.IndexOf('@');
+                        tb_server_borrow.Text = strServerIP.Substring(nPosition + 1);
+                        tb_port.Text = (nPosition == -1) ? strPort : strServerIP.Substring(0, nPosition);
                         tb_server.Text = tb_server_dongle.Text = (strPort != "" && strServerIP.IndexOf('@') == -1) ? strPort + "@" + strServerIP : strServerIP;
                         break;
                     }
