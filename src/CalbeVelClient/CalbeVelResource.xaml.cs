@@ -225,6 +225,7 @@ namespace CalbeVel
         {
             try
             {
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(logPath));
                 System.IO.FileStream fs = new System.IO.FileStream(logPath, System.IO.FileMode.OpenOrCreate,
                 System.IO.FileAccess.ReadWrite);
                 System.IO.StreamWriter m_streamWriter = new System.IO.StreamWriter(fs);
