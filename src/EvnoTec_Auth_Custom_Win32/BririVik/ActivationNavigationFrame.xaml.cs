@@ -64,6 +64,10 @@ namespace CalbeVel
             {
                 m_MsgCenter.SendMessage(null, m_CurPage, MsgType.MSG_IZW_WPF_DIE, null, null);
             }
+            if (!string.IsNullOrEmpty(page.WindowTitle))
+            {
+                Title = page.WindowTitle;
+            }
             page.Resources.MergedDictionaries.Add(m_Resource);
             m_CurPage = page;
             FramePage.Navigate(page);

@@ -41,8 +41,8 @@ namespace CalbeVel
             m_MsgCenter.SubscribeMsg(this, MsgType.MSG_PassShortCodeReqToPage);
             
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetfullfillmtId, this, null);
-            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetLANServerIP, this, null);
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetFlexState, this, null);
+            m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetLANServerIP, this, null);
 
             if (CalbeVel.Properties.ZwAuthResources.Culture != null && CalbeVel.Properties.ZwAuthResources.Culture.Name.ToString() == "zh-CN")
             {
