@@ -73,7 +73,7 @@ namespace CalbeVel
             OpacityAnimation.AccelerationRatio = 0.33;
             OpacityAnimation.DecelerationRatio = 0.33;
             OpacityAnimation.From = 0;
-            OpacityAnimation.To = 100;
+            OpacityAnimation.To = 1;
             LayoutRoot.BeginAnimation(UIElement.OpacityProperty, OpacityAnimation);
         }
 

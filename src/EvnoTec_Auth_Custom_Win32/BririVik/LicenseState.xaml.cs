@@ -396,7 +396,7 @@ namespace CalbeVel
                         //文本框中可能包含端口号，需要将端口号和IP地址分开
                         string strServerIPandPort = lParam.ToString();
                         int nPosition = strServerIPandPort.IndexOf('@');
-                        string strPort = strServerIPandPort.Substring(0, nPosition);
+                        string strPort = (nPosition == -1) ? "" : strServerIPandPort.Substring(0, nPosition);
                         string strDongleIP = strServerIPandPort.Substring(nPosition + 1);
                         wrapperObj.SetFulfillmtID(strFodValue);
                         wrapperObj.SetLicServerIP(strDongleIP);
@@ -543,7 +543,7 @@ namespace CalbeVel
                         //文本框中可能包含端口号，需要将端口号和IP地址分开
                         string strLANLicenseInfo = lParam.ToString();
                         int nPosition = strLANLicenseInfo.IndexOf('@');
-                        string strPort = strLANLicenseInfo.Substring(0, nPosition);
+                        string strPort = (nPosition == -1) ? "" : strLANLicenseInfo.Substring(0, nPosition);
                         string strServerIP = strLANLicenseInfo.Substring(nPosition + 1);
 
                         wrapperObj.SetFulfillmtID(strFodID);
@@ -628,7 +628,7 @@ namespace CalbeVel
                         int nPosition = strServerIPandPort.IndexOf('@');
                         wrapperObj.SetFulfillmtID(wParam.ToString());
                         wrapperObj.SetLicServerIP(strServerIPandPort.Substring(nPosition + 1));
-                        wrapperObj.SetLicServerPort(strServerIPandPort.Substring(0, nPosition));
+                        wrapperObj.SetLicServerPort((nPosition == -1) ? "" : strServerIPandPort.Substring(0, nPosition));
                         wrapperObj.SendWPFUIMessage((int)((nId == MsgType.ReturnBorrow) ? CLMgr.DataExchange.MSG_UCM_RETURN_BORROW : CLMgr.DataExchange.MSG_UCM_REPAIR_BORROW));
                         break;
                     }
