@@ -25,7 +25,7 @@ namespace CalbeVel
     /// </summary>
     public partial class ActivationPage : System.Windows.Controls.Page, IZwWpfMsg
     {
-        private const string DefaultLicServerPort = "27000";
+        internal const string DefaultLicServerPort = "27000";
 
         private ActivationNavigationFrame parentWindow;
         private CWpfMessageCenter m_MsgCenter = ZwWpfHelp.m_MsgCenter;

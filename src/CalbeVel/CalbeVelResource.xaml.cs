@@ -60,8 +60,8 @@ namespace CalbeVel
 
         private void ButtonMin_Click(object sender, RoutedEventArgs e)
         {
-            System.Windows.Controls.Button buttonclose = sender as System.Windows.Controls.Button;
-            Window w = buttonclose.TemplatedParent as Window;
+            System.Windows.Controls.Button buttonmin = sender as System.Windows.Controls.Button;
+            Window w = buttonmin.TemplatedParent as Window;
 
             w.WindowState = WindowState.Minimized;
 

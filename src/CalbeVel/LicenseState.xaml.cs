@@ -113,18 +113,18 @@ namespace CalbeVel
 
         private void ButtonActivate_Click(object sender, RoutedEventArgs e)
         {
-            ActivationNavigationFrame symw = new ActivationNavigationFrame(1);
-            symw.Owner = this;
-            symw.ShowDialog();
+            ActivationNavigationFrame frame = new ActivationNavigationFrame(1);
+            frame.Owner = this;
+            frame.ShowDialog();
         }
 
         private void ButtonReturn_Click(object sender, RoutedEventArgs e)
         {
             if (g_nAuthedType == Convert.ToInt32(CLMgr.IA_AuthType.AT_Normal))
             {
-                ActivationNavigationFrame symw = new ActivationNavigationFrame(0);
-                symw.Owner = this;
-                symw.ShowDialog();
+                ActivationNavigationFrame frame = new ActivationNavigationFrame(0);
+                frame.Owner = this;
+                frame.ShowDialog();
             }
             else if (g_nAuthedType == Convert.ToInt32(CLMgr.IA_AuthType.AT_DongalAuth))
             {
@@ -138,9 +138,9 @@ namespace CalbeVel
 
         private void ButtonRepair_Click(object sender, RoutedEventArgs e)
         {
-            ActivationNavigationFrame symw = new ActivationNavigationFrame(2);
-            symw.Owner = this;
-            symw.ShowDialog();
+            ActivationNavigationFrame frame = new ActivationNavigationFrame(2);
+            frame.Owner = this;
+            frame.ShowDialog();
         }
 
         private void ButtonDone_Click(object sender, RoutedEventArgs e)
@@ -158,7 +158,7 @@ namespace CalbeVel
                 ButtonActivate.IsEnabled = false;
                 ButtonReturn.IsEnabled = false;
                 
-                strLicServerIP = TextBox_SeverIP.Text.ToString();
+                strLicServerIP = TextBox_SeverIP.Text;
                 if (TextBox_ServerIP1.IsEnabled)
                 {
                     strLicServerIP += ";"+TextBox_ServerIP1.Text.Trim();
@@ -194,7 +194,7 @@ namespace CalbeVel
                 ButtonReturn.IsEnabled = false;
                 string strPort;
                 int nPosition = -1;
-                string strIPDongle = TextBox_SeverIPDongle.Text.ToString();
+                string strIPDongle = TextBox_SeverIPDongle.Text;
                 nPosition = strIPDongle.IndexOf('@');
                 strPort = (nPosition == -1) ? "" : strIPDongle.Substring(0, nPosition);
                 string strDongleIP = strIPDongle.Substring(nPosition + 1);
@@ -571,11 +571,11 @@ namespace CalbeVel
                     }
                 case MsgType.MSG_SetNetLockLicServerIP:
                     {
-                        string strServerIPandPort = wParam.ToString();
+                        string strServerIP = wParam.ToString();
                         string strPort = lParam.ToString();
 
-                        TextBox_SeverIPDongle.Text = strPort + "@" + strServerIPandPort;
-                        wrapperObj.SetNetLockLicServerIP(strServerIPandPort);
+                        TextBox_SeverIPDongle.Text = strPort + "@" + strServerIP;
+                        wrapperObj.SetNetLockLicServerIP(strServerIP);
                         wrapperObj.SetNetLockLicServerPort(strPort);
 
                         wrapperObj.SendWPFUIMessage((int)CLMgr.DataExchange.MSG_UCM_GOTOLOCALDIR);
@@ -1019,18 +1019,18 @@ namespace CalbeVel
         {
             try
             {
-                Message symw = new Message(strTip);
+                Message message = new Message(strTip);
                 if (nAcitvedWay == -1)
                 {
-                    symw.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    message.WindowStartupLocation = WindowStartupLocation.CenterScreen;
 
                 }
                 else
                 {
-                    symw.Owner = this;
-                    symw.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+                    message.Owner = this;
+                    message.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 }
-                symw.ShowDialog();
+                message.ShowDialog();
             }
             catch
             {

@@ -23,7 +23,7 @@ namespace CalbeVel
         private string g_strResult = "";
         private string g_strLicServerIP = "";
         private string g_strLicServerPort = "";
-        private int g_strFulFillType = 0;
+        private int g_nFulFillType = 0;
 
         private CWpfMessageCenter m_MsgCenter = ZwAuthBase.ZwWpfHelp.m_MsgCenter;
 
@@ -44,13 +44,13 @@ namespace CalbeVel
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetFlexState, this, null);
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetLANServerIP, this, null);
 
-            if (CalbeVel.Properties.ZwAuthResources.Culture != null && CalbeVel.Properties.ZwAuthResources.Culture.Name.ToString() == "zh-CN")
+            if (CalbeVel.Properties.ZwAuthResources.Culture != null && CalbeVel.Properties.ZwAuthResources.Culture.Name == "zh-CN")
             {
                 //zh-CN
                 g_bIsChinese = true;
 
             }
-            else if (CalbeVel.Properties.ZwAuthResources.Culture == null && System.Threading.Thread.CurrentThread.CurrentCulture.Name.ToString() == "zh-CN")
+            else if (CalbeVel.Properties.ZwAuthResources.Culture == null && System.Threading.Thread.CurrentThread.CurrentCulture.Name == "zh-CN")
             {
                 //zh-CN
                 g_bIsChinese = true;
@@ -74,14 +74,13 @@ namespace CalbeVel
                 }
             }
 
-            string sEntitemendID = g_strEntitlementID;
-            if (sEntitemendID.Trim().Length > 0)
+            if (g_strEntitlementID.Trim().Length > 0)
             {
-                no7.Text = sEntitemendID.Substring(0, 4);
-                no8.Text = sEntitemendID.Substring(5, 4);
-                no9.Text = sEntitemendID.Substring(10, 4);
-                no10.Text = sEntitemendID.Substring(15, 4);
-                no11.Text = sEntitemendID.Substring(20, 4);
+                no7.Text = g_strEntitlementID.Substring(0, 4);
+                no8.Text = g_strEntitlementID.Substring(5, 4);
+                no9.Text = g_strEntitlementID.Substring(10, 4);
+                no10.Text = g_strEntitlementID.Substring(15, 4);
+                no11.Text = g_strEntitlementID.Substring(20, 4);
                 no12.Text = "****";
             }
 
@@ -133,9 +132,7 @@ namespace CalbeVel
                 && no10.Text.Length == 4 && no11.Text.Length == 4 && no12.Text.Length == 4)
             {
                 //generate request file
-                string sFulfillmentID = g_strFulfillmentID;
-
-                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_GENERATE_REQ_FILE, sFulfillmentID, null);
+                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_GENERATE_REQ_FILE, g_strFulfillmentID, null);
 
             }
             else
@@ -270,8 +267,8 @@ namespace CalbeVel
 
             if (passedValidation)
             {
-                string sSeverIP = TextBox_ServerPort.Text.Trim() + "@" + TextBox_server.Text.Trim();
-                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_REPAIR_BORROW_REQUEST_SERVER, g_strFulfillmentID, sSeverIP);                               
+                string sLicServer = TextBox_ServerPort.Text.Trim() + "@" + TextBox_server.Text.Trim();
+                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_REPAIR_BORROW_REQUEST_SERVER, g_strFulfillmentID, sLicServer);                               
 
             }
         }
@@ -300,9 +297,7 @@ namespace CalbeVel
             else
             {
                 //generate request file
-                string sFulfillmentID = g_strFulfillmentID;
-
-                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_GENERATE_REQ_FILE, sFulfillmentID, null);
+                m_MsgCenter.SendMessage(null, null, MsgType.MSG_DLG_GENERATE_REQ_FILE, g_strFulfillmentID, null);
 
             }
         }
@@ -356,8 +351,7 @@ namespace CalbeVel
 
                 case MsgType.MSG_PassRepairResult:
                     {
-                        string sret = wParam.ToString();
-                        g_strResult = sret;
+                        g_strResult = wParam.ToString();
 
                         int iflag = int.Parse(lParam.ToString());
                         if (iflag == 1)
@@ -412,7 +406,7 @@ namespace CalbeVel
                         g_strLicServerIP = wParam.ToString();
                         g_strLicServerPort = lParam.ToString();
 
-                        if (g_strFulFillType == 4)
+                        if (g_nFulFillType == 4)
                         {
                             if (g_strLicServerIP != null
                                 && g_strLicServerIP != "")
@@ -437,8 +431,8 @@ namespace CalbeVel
                     break;
                 case MsgType.MSG_PassRetrunInfo:
                     {
-                        g_strFulFillType = Convert.ToInt32(wParam);
-                        ResetDisplay(g_strFulFillType);
+                        g_nFulFillType = Convert.ToInt32(wParam);
+                        ResetDisplay(g_nFulFillType);
                         break;
                     }
                 case MsgType.MSG_PassShortCodeReqToPage:

@@ -45,12 +45,11 @@ namespace CalbeVel
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetLANServerIP, this, null);
             m_MsgCenter.SendMessage(null, null, MsgType.MSG_GetFlexState, this, null);
 
-            string entitlementId = g_strEntitlementID;
-            if (entitlementId.Trim().Length != 0)
+            if (g_strEntitlementID.Trim().Length != 0)
             {
-                FillEntitlement(new TextBox[] { no1, no2, no3, no4, no5, no6 }, entitlementId);
-                FillEntitlement(new TextBox[] { no7, no8, no9, no10, no11, no12 }, entitlementId);
-                FillEntitlement(new TextBox[] { no13, no14, no15, no16, no17, no18 }, entitlementId);
+                FillEntitlement(new TextBox[] { no1, no2, no3, no4, no5, no6 }, g_strEntitlementID);
+                FillEntitlement(new TextBox[] { no7, no8, no9, no10, no11, no12 }, g_strEntitlementID);
+                FillEntitlement(new TextBox[] { no13, no14, no15, no16, no17, no18 }, g_strEntitlementID);
             }
 
             tb_server_borrow.Text = g_strLicServerIP;
@@ -210,8 +209,7 @@ namespace CalbeVel
         {
             if (no7.Text.Length == 4 && no8.Text.Length == 4 && no9.Text.Length == 4 && no10.Text.Length == 4 && no11.Text.Length == 4 && no12.Text.Length == 4)
             {
-                string fulfillmentId = g_strFulfillmentID;
-                m_MsgCenter.SendMessage(null, null, MsgType.GenerateReturnRequest, fulfillmentId, null);
+                m_MsgCenter.SendMessage(null, null, MsgType.GenerateReturnRequest, g_strFulfillmentID, null);
             }
         }
 
@@ -244,8 +242,7 @@ namespace CalbeVel
             {
                 TbProgress.Visibility = Visibility.Visible;
                 System.Windows.Forms.Application.DoEvents();
-                string fulfillmentId = g_strFulfillmentID;
-                m_MsgCenter.SendMessage(null, null, MsgType.ReturnOnline, fulfillmentId, null);
+                m_MsgCenter.SendMessage(null, null, MsgType.ReturnOnline, g_strFulfillmentID, null);
             }
         }
 
@@ -293,7 +290,7 @@ namespace CalbeVel
                 return;
             }
             g_strLicServerIP = tb_server_borrow.Text.Trim();
-            g_strLicServerPort = string.IsNullOrEmpty(tb_port.Text.Trim()) ? "27000" : tb_port.Text.Trim();
+            g_strLicServerPort = string.IsNullOrEmpty(tb_port.Text.Trim()) ? ActivationPage.DefaultLicServerPort : tb_port.Text.Trim();
             string licServer = g_strLicServerPort + "@" + g_strLicServerIP;
             m_MsgCenter.SendMessage(null, null, MsgType.ReturnBorrow, g_strFulfillmentID, licServer);
         }
